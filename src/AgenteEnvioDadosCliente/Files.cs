@@ -1,0 +1,61 @@
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace ClientSendDataAgent
+{
+    /// <summary>
+    /// Classe utilitárias para manipulação de arquivos.
+    /// </summary>
+    public class Files
+    {
+        /// <summary>
+        /// Obtém o Hash de um determinado arquivo.
+        /// </summary>
+        /// <param name="filePath">Caminho do arquivo.</param>
+        /// <returns>Hash do arquivo.</returns>
+        public static string HashFile(string filePath)
+        {
+            using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                return HashFile(fs);
+            }
+        }
+
+        /// <summary>
+        /// Obtém o Hash de um determinado arquivo.
+        /// </summary>
+        /// <param name="stream">O stream do aruqivo.</param>
+        /// <returns>O hash do arquivo</returns>
+        public static string HashFile(FileStream stream)
+        {
+            StringBuilder builder = new StringBuilder();
+            if (stream != null)
+            {
+                stream.Seek(0, SeekOrigin.Begin);
+                foreach (byte theByte in MD5.Create().ComputeHash(stream))
+                {
+                    builder.Append(theByte.ToString("x2"));
+                }
+                stream.Seek(0, SeekOrigin.Begin);
+            }
+
+            return builder.ToString();
+        }
+
+        /// <summary>
+        /// Escreve informação binária em um fluxo de informações.
+        /// </summary>
+        /// <param name="path">Caminho do observador.</param>
+        /// <param name="bytes">arquivo em bytes.</param>
+        [SuppressMessage("Microsoft.Security", "CA2202", Justification = "inner stream closed outside being disposed.")]
+        public static void AppendAllBytes(string path, byte[] bytes)
+        {
+            using (FileStream stream = new FileStream(path, FileMode.Append))
+            {
+                stream.Write(bytes, 0, bytes.Length);
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Devart.Data.Oracle;
+using System.Data.Common;
+
+namespace ClientSendDataAgent
+{
+    public class OracleDbSuportAllVersionsSupport : DbProvider
+    {
+        public override DbCommand CreateCommand(string Text)
+        {
+            OracleCommand command = new OracleCommand(Text);
+            return command;
+        }
+
+        public override DbConnection CreateConnection(DbConnectionStringData connData)
+        {
+            OracleConnectionStringBuilder v_Builder = new OracleConnectionStringBuilder();
+            v_Builder.Server = $"{connData.HostName}:{connData.ServicePort}/{connData.InitialCatalog}";
+            v_Builder.UserId = connData.User;
+            v_Builder.Password = connData.Password;
+
+            OracleConnection oracleConnection = new OracleConnection(v_Builder.ConnectionString);
+            return oracleConnection;
+        }
+    }
+}
