@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
 using MySql.Data.MySqlClient;
 using System.Configuration;
-using ClientSendDataAgent.NorteRelPortalService;
+using ClientSendDataAgent.CosmosPortalService;
 using System.ServiceModel;
 using System.Globalization;
 using System.Data.Common;

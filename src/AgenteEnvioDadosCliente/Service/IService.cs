@@ -1,6 +1,7 @@
 using System.CodeDom.Compiler;
 using System.ServiceModel;
 using System.Threading.Tasks;
+using ClientSendDataAgent.CosmosPortalService;
 
 namespace ClientSendDataAgent.NorteRelPortalService
 {
