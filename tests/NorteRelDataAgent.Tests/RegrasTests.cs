@@ -1,0 +1,74 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using MySql.Data.MySqlClient;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace ClientSendDataAgent.Tests
+{
+    public class RegrasTests
+    {
+        [Fact]
+        public void ToTextFileEscreveCabecalhoAspasSeparadorENulos()
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("nome", typeof(string));
+            t.Columns.Add("valor", typeof(decimal));
+            t.Columns.Add("obs", typeof(string));
+            t.Rows.Add("diz \"oi\"; tchau", 1.5m, "x;y \"z\"");
+            t.Rows.Add(null, null, null);
+            string arquivo = Path.GetTempFileName();
+
+            long linhas;
+            t.CreateDataReader().ToTextFile(arquivo, out linhas, true);
+
+            Assert.Equal(2, linhas);
+            Assert.Equal(new[] { "nome;valor;obs", "\"diz \"\"oi\"\"; tchau\";1.5;x y \"z\"", ";;" }, File.ReadAllLines(arquivo));
+            File.Delete(arquivo);
+        }
+
+        [Fact]
+        public void ArgumentsLeOsFormatosDeParametro()
+        {
+            Arguments a = new Arguments(new[] { "-a", "1", "--b=2", "/c:\"3\"", "-d", "-a", "9", "-e", "'x'", "-f" });
+
+            Assert.Equal("1", a["a"]);
+            Assert.Equal("2", a["b"]);
+            Assert.Equal("3", a["c"]);
+            Assert.Equal("true", a["d"]);
+            Assert.Equal("x", a["e"]);
+            Assert.Equal("true", a["f"]);
+            Assert.Null(a["g"]);
+        }
+
+        [Fact]
+        public void StringsDeConexaoUsamAPortaQuandoDada()
+        {
+            DbProvider.DbConnectionStringData dados = new DbProvider.DbConnectionStringData { HostName = "srv", InitialCatalog = "erp", User = "u", Password = "p" };
+            SqlConnectionStringBuilder sqlSemPorta = new SqlConnectionStringBuilder(new SQLServerDbSuport().CreateConnection(dados).ConnectionString);
+            MySqlConnectionStringBuilder mySqlSemPorta = new MySqlConnectionStringBuilder(new MySQLServerDbSuport().CreateConnection(dados).ConnectionString);
+            dados.ServicePort = 1234;
+            SqlConnectionStringBuilder sql = new SqlConnectionStringBuilder(new SQLServerDbSuport().CreateConnection(dados).ConnectionString);
+            MySqlConnectionStringBuilder mySql = new MySqlConnectionStringBuilder(new MySQLServerDbSuport().CreateConnection(dados).ConnectionString);
+            OracleConnectionStringBuilder oracle = new OracleConnectionStringBuilder { ConnectionString = new OracleDbSuport().CreateConnection(dados).ConnectionString };
+
+            Assert.Equal("srv", sqlSemPorta.DataSource);
+            Assert.Equal("srv,1234", sql.DataSource);
+            Assert.Equal(new object[] { "erp", "u", "p" }, new object[] { sql.InitialCatalog, sql.UserID, sql.Password });
+            Assert.Equal(3306u, mySqlSemPorta.Port);
+            Assert.Equal(new object[] { "srv", 1234u, "erp", "u", "p" }, new object[] { mySql.Server, mySql.Port, mySql.Database, mySql.UserID, mySql.Password });
+            Assert.Equal(new[] { "srv:1234/erp", "u", "p" }, new[] { oracle.DataSource, oracle.UserID, oracle.Password });
+        }
+
+        [Fact]
+        public void HashFileDevolveOMd5EmHexadecimal()
+        {
+            string arquivo = Path.GetTempFileName();
+            File.WriteAllText(arquivo, "abc");
+
+            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Files.HashFile(arquivo));
+            File.Delete(arquivo);
+        }
+    }
+}
