@@ -45,7 +45,7 @@ namespace ClientSendDataAgent.PortalService
 
         public resposta login(dto_usuario autenticacao)
         {
-            if (autenticacao == null || autenticacao.usuario != _usuario || autenticacao.senha != _senha)
+            if (autenticacao.usuario != _usuario || autenticacao.senha != _senha)
             {
                 return new resposta { erro = true, mensagem = "Usuário ou senha inválidos." };
             }
