@@ -130,7 +130,7 @@ namespace ClientSendDataAgent
             /// <summary>
             /// Lock implementado para multithread.
             /// </summary>
-            protected readonly object lockObj = new object();
+            protected static readonly object lockObj = new object();
 
             /// <summary>
             /// Gravar o log.
@@ -151,7 +151,7 @@ namespace ClientSendDataAgent
             {
                 lock (lockObj)
                 {
-                    using (StreamWriter writer = new StreamWriter(filePath))
+                    using (StreamWriter writer = new StreamWriter(filePath, true))
                     {
                         writer.WriteLine(message);
                         writer.Close();

@@ -321,6 +321,8 @@ namespace ClientSendDataAgent
                         if (respSendFile.erro)
                         {
                             LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Enviar Arquivo ao Portal - Resposta Servidor:" + respSendFile.mensagem, LogHelper.LogType.Erro);
+                            _ZipArchiveFileHandle.Close();
+                            if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
                             return 0;
                         }
                         nNumeroEnvio = nNumeroEnvio + 1;
@@ -332,6 +334,7 @@ namespace ClientSendDataAgent
             catch (Exception ex)
             {
                 LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro Inesperado ao Enviar buffer do Arquivo ao Portal.(Envio nº " + nNumeroEnvio.ToString() + ")." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
                 return 0;
             }
 

@@ -1,8 +1,12 @@
+extern alias portal;
 using System;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Text.RegularExpressions;
 using Xunit;
+using portal::ClientSendDataAgent.CosmosPortalService;
+using portal::ClientSendDataAgent.PortalService;
 
 namespace ClientSendDataAgent.Tests
 {
@@ -75,6 +79,59 @@ namespace ClientSendDataAgent.Tests
             Assert.Equal(0, r.Codigo);
             Assert.Contains("Dados do Log" + Environment.NewLine + "--------------------" + Environment.NewLine + mensagem, r.Log[r.Log.Count - 2]);
             Assert.EndsWith("Execução Finalizada.", r.Log.Last());
+        }
+
+        [Theory]
+        [InlineData(false, "Erro ao Enviar Arquivo ao Portal - Resposta Servidor:Pacote recusado.")]
+        [InlineData(true, "Erro Inesperado ao Enviar buffer do Arquivo ao Portal.(Envio nº 1).")]
+        public void FalhaNoEnvioDoZipApagaOZip(bool lanca, string mensagem)
+        {
+            string url = "http://localhost:" + Ambiente.PortaLivre() + "/PortalService";
+            ServiceHost host = new ServiceHost(new PortalQueFalhaNoEnvio(new Portal("agente", "segredo", Path.Combine(_amb.Pasta, "scripts"), _amb.Saida), lanca));
+            host.AddServiceEndpoint(typeof(IPortal), new BasicHttpBinding(), url);
+            host.Open();
+            Ambiente.ApontarPortal(url);
+            try
+            {
+                var r = _amb.Integrar();
+
+                Assert.Equal(0, r.Codigo);
+                Assert.Contains(mensagem, r.Log[r.Log.Count - 2]);
+                Assert.False(File.Exists(ZipDaExecucao(r.Log[0])));
+            }
+            finally
+            {
+                Ambiente.ApontarPortal(_amb.Url);
+                host.Close();
+            }
+        }
+
+        /// <summary>
+        /// Portal que recusa, ou falha ao receber, cada pacote do arquivo.
+        /// </summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+        private class PortalQueFalhaNoEnvio : IPortal
+        {
+            private readonly Portal _portal;
+            private readonly bool _lanca;
+
+            public PortalQueFalhaNoEnvio(Portal portal, bool lanca)
+            {
+                _portal = portal;
+                _lanca = lanca;
+            }
+
+            public resposta login(dto_usuario autenticacao) { return _portal.login(autenticacao); }
+
+            public resposta getScript(int script, string token) { return _portal.getScript(script, token); }
+
+            public resposta sendFile(byte[] arquivo, string token)
+            {
+                if (_lanca) { throw new IOException("Disco cheio."); }
+                return new resposta { erro = true, mensagem = "Pacote recusado." };
+            }
+
+            public resposta closeFile(string token, string tabela, string md5, decimal script) { return _portal.closeFile(token, tabela, md5, script); }
         }
     }
 }

@@ -20,6 +20,7 @@ namespace ClientSendDataAgent.Tests
         public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), "agente-" + Guid.NewGuid().ToString("N"));
         public string Saida { get { return Path.Combine(Pasta, "saida"); } }
+        public readonly string Url = "http://localhost:" + PortaLivre() + "/PortalService";
         private readonly Process _portal;
 
         public Ambiente()
@@ -35,14 +36,20 @@ namespace ClientSendDataAgent.Tests
                     "INSERT INTO clientes VALUES (1, 'Ana||Maria', 'Sao \"Paulo\"', 'a||b'), (2, NULL, 'Rio', NULL);", conn).ExecuteNonQuery();
             }
 
-            string url = "http://localhost:" + PortaLivre() + "/PortalService";
-            _portal = Process.Start(new ProcessStartInfo("mono", string.Join(" ", Path.Combine(Bin, "PortalService.exe"), "agente", "segredo", Path.Combine(Pasta, "scripts"), Saida, url))
+            _portal = Process.Start(new ProcessStartInfo("mono", string.Join(" ", Path.Combine(Bin, "PortalService.exe"), "agente", "segredo", Path.Combine(Pasta, "scripts"), Saida, Url))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
             Assert.StartsWith("Portal em", _portal.StandardOutput.ReadLine());
+            ApontarPortal(Url);
+        }
 
+        /// <summary>
+        /// Aponta a configuração do agente para o portal na url dada, com pacotes de 100 bytes.
+        /// </summary>
+        public static void ApontarPortal(string url)
+        {
             string config = Path.Combine(Bin, "NorteRelDataAgent.exe.config");
             XDocument doc = XDocument.Load(config);
             doc.Descendants("add").Single(e => (string)e.Attribute("key") == "UrlPortalService").SetAttributeValue("value", url);

@@ -1,6 +1,8 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
@@ -31,15 +33,29 @@ namespace ClientSendDataAgent.Tests
         [Fact]
         public void ArgumentsLeOsFormatosDeParametro()
         {
-            Arguments a = new Arguments(new[] { "-a", "1", "--b=2", "/c:\"3\"", "-d", "-a", "9", "-e", "'x'", "-f" });
+            Arguments a = new Arguments(new[] { "-a", "1", "--b=2", "/c:\"3\"", "-d", "-a", "9", "-e", "'x'", "-g", "C:\\dados", "-h", "http://srv/x?a=b", "-f" });
 
             Assert.Equal("1", a["a"]);
             Assert.Equal("2", a["b"]);
             Assert.Equal("3", a["c"]);
             Assert.Equal("true", a["d"]);
             Assert.Equal("x", a["e"]);
+            Assert.Equal("C:\\dados", a["g"]);
+            Assert.Equal("http://srv/x?a=b", a["h"]);
             Assert.Equal("true", a["f"]);
-            Assert.Null(a["g"]);
+            Assert.Null(a["i"]);
+        }
+
+        [Fact]
+        public void LogEmArquivoAcrescentaAsMensagensDeVariasThreads()
+        {
+            string arquivo = "D:\\DRAVOFENLog.txt";
+            File.Delete(arquivo);
+
+            Parallel.For(0, 100, i => LogHelper.Log(LogHelper.LogTarget.File, "linha " + i));
+
+            Assert.Equal(Enumerable.Range(0, 100).Select(i => "linha " + i), File.ReadAllLines(arquivo).OrderBy(l => int.Parse(l.Substring(6))));
+            File.Delete(arquivo);
         }
 
         [Fact]
