@@ -129,7 +129,7 @@ namespace ClientSendDataAgent
             _senhaUsuarioPortal = _argumentos["PortalPassword"];
             _IdScriptTsql = Convert.ToInt32(_argumentos["ScriptId"]);
             _TabelaDestino = _argumentos["DestinationTable"];
-            _KeepGeneratedZipFile = (_argumentos["KeepGeneratedZipFile"] != null ? Convert.ToInt32(_argumentos["KeepGeneratedZipFile"]) == 0 ? 0 : 1 : 0) != 0;
+            _KeepGeneratedZipFile = _argumentos["KeepGeneratedZipFile"] != null && Convert.ToInt32(_argumentos["KeepGeneratedZipFile"]) != 0;
             if (!int.TryParse(_argumentos["DbServerPort"], out _DbServerPort)) { _DbServerPort = 0; }
             DbProvider _dbprovider;
             switch (_TypeSGDB)
@@ -262,7 +262,7 @@ namespace ClientSendDataAgent
                             _rd.Close();
 
                             FileInfo fi = new FileInfo(_TempFile);
-                            decimal cTamArqMb = ((decimal)fi.Length / (decimal)1000 / (decimal)1000);
+                            decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
                             LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB com " + _rowsAffected.ToString() + " linha(s)).", LogHelper.LogType.Info);
                         }
                     }
@@ -289,7 +289,7 @@ namespace ClientSendDataAgent
                     _ZipArchiveFileHandle.CreateEntryFromFile(_TempFile, _token + ".txt");
                 }
                 FileInfo fi = new FileInfo(_ZipArchiveFile);
-                decimal cTamArqMb = ((decimal)fi.Length / (decimal)1000 / (decimal)1000);
+                decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
                 LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Compactado gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB).", LogHelper.LogType.Info);
             }
             catch (Exception ex)
