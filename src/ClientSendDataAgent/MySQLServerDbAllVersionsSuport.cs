@@ -1,5 +1,4 @@
 using Devart.Data.MySql;
-using System;
 
 namespace ClientSendDataAgent
 {
@@ -12,10 +11,6 @@ namespace ClientSendDataAgent
 
         public override System.Data.Common.DbConnection CreateConnection(DbConnectionStringData connData)
         {
-            int portNumber;
-
-            portNumber = Convert.ToInt32(connData.ServicePort);
-
             MySqlConnectionStringBuilder cb = new MySqlConnectionStringBuilder
             {
                 Server = connData.HostName,
@@ -24,7 +19,7 @@ namespace ClientSendDataAgent
                 Password = connData.Password
             };
 
-            if (portNumber > 0) { cb.Port = portNumber; }
+            if (connData.ServicePort > 0) { cb.Port = connData.ServicePort; }
 
             return new MySqlConnection(cb.ConnectionString);
         }

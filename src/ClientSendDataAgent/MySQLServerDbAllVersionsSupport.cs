@@ -1,5 +1,4 @@
 using Devart.Data.MySql;
-using System;
 using System.Data.Common;
 
 namespace ClientSendDataAgent
@@ -8,30 +7,25 @@ namespace ClientSendDataAgent
     {
         public override DbCommand CreateCommand(string Text)
         {
-            MySqlCommand command = new MySqlCommand(Text);
-            return command;
+            return new MySqlCommand(Text);
         }
 
         public override DbConnection CreateConnection(DbConnectionStringData connData)
         {
-            int? port = Convert.ToInt32(connData.ServicePort);
-
             // Instancia do objeto que vai montar a string de conexão.
-            MySqlConnectionStringBuilder mySqlConnection = new MySqlConnectionStringBuilder();
-            mySqlConnection.Server = connData.HostName;             // IP where the MySQL instance is running
-            mySqlConnection.Database = connData.InitialCatalog;     // Database on target IP
-            mySqlConnection.UserId = connData.User;                 // "user_name"
-            mySqlConnection.Password = connData.Password;           // "your_password"
+            MySqlConnectionStringBuilder mySqlConnectionStringBuilder = new MySqlConnectionStringBuilder();
+            mySqlConnectionStringBuilder.Server = connData.HostName;             // IP where the MySQL instance is running
+            mySqlConnectionStringBuilder.Database = connData.InitialCatalog;     // Database on target IP
+            mySqlConnectionStringBuilder.UserId = connData.User;                 // "user_name"
+            mySqlConnectionStringBuilder.Password = connData.Password;           // "your_password"
 
-            if(port > 0)
+            if(connData.ServicePort > 0)
             {
-                mySqlConnection.Port = Convert.ToInt32(port);       // Port Number where the database instance is running
+                mySqlConnectionStringBuilder.Port = connData.ServicePort;       // Port Number where the database instance is running
             }
             
             // Fazendo conexão com o banco de dados.
-            MySqlConnection mySqlDatabase = new MySqlConnection(mySqlConnection.ConnectionString);
-
-            return mySqlDatabase;
+            return new MySqlConnection(mySqlConnectionStringBuilder.ConnectionString);
         }
     }
 }

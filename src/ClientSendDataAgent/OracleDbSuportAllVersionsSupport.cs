@@ -7,8 +7,7 @@ namespace ClientSendDataAgent
     {
         public override DbCommand CreateCommand(string Text)
         {
-            OracleCommand command = new OracleCommand(Text);
-            return command;
+            return new OracleCommand(Text);
         }
 
         public override DbConnection CreateConnection(DbConnectionStringData connData)
@@ -18,8 +17,7 @@ namespace ClientSendDataAgent
             v_Builder.UserId = connData.User;
             v_Builder.Password = connData.Password;
 
-            OracleConnection oracleConnection = new OracleConnection(v_Builder.ConnectionString);
-            return oracleConnection;
+            return new OracleConnection(v_Builder.ConnectionString);
         }
     }
 }

@@ -7,13 +7,12 @@ namespace ClientSendDataAgent
     {
         public override DbCommand CreateCommand(string Text)
         {
-            PgSqlCommand command = new PgSqlCommand(Text);
-            return command;
+            return new PgSqlCommand(Text);
         }
 
         public override DbConnection CreateConnection(DbConnectionStringData connData)
         {
-            PgSqlConnectionStringBuilder pgSqlConnection = new PgSqlConnectionStringBuilder()
+            PgSqlConnectionStringBuilder pgSqlConnectionStringBuilder = new PgSqlConnectionStringBuilder()
             {
                 Host = connData.HostName,
                 Database = connData.InitialCatalog,
@@ -21,8 +20,7 @@ namespace ClientSendDataAgent
                 Password = connData.Password,
                 Port = connData.ServicePort
             };
-            PgSqlConnection pgSqlDatabase = new PgSqlConnection(pgSqlConnection.ConnectionString);
-            return pgSqlDatabase;
+            return new PgSqlConnection(pgSqlConnectionStringBuilder.ConnectionString);
         }
     }
 }
