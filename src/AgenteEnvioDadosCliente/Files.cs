@@ -26,7 +26,7 @@ namespace ClientSendDataAgent
         /// <summary>
         /// Obtém o Hash de um determinado arquivo.
         /// </summary>
-        /// <param name="stream">O stream do aruqivo.</param>
+        /// <param name="stream">O stream do arquivo.</param>
         /// <returns>O hash do arquivo</returns>
         public static string HashFile(FileStream stream)
         {
@@ -47,7 +47,7 @@ namespace ClientSendDataAgent
         /// <summary>
         /// Escreve informação binária em um fluxo de informações.
         /// </summary>
-        /// <param name="path">Caminho do observador.</param>
+        /// <param name="path">Caminho do arquivo.</param>
         /// <param name="bytes">arquivo em bytes.</param>
         [SuppressMessage("Microsoft.Security", "CA2202", Justification = "inner stream closed outside being disposed.")]
         public static void AppendAllBytes(string path, byte[] bytes)

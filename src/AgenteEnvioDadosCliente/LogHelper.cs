@@ -105,7 +105,7 @@ namespace ClientSendDataAgent
         }
 
         /// <summary>
-        /// Cria uma fonte de eto para a aplicação.
+        /// Cria uma fonte de evento para a aplicação.
         /// </summary>
         /// <param name="SourceName">Recebe o nome de origem do evento.</param>
         /// <param name="LogName">Nome do Log a ser criado.</param>

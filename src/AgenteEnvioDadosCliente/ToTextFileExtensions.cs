@@ -18,11 +18,11 @@ namespace ClientSendDataAgent
         /// Converte um dataReader para texto.
         /// </summary>
         /// <param name="dataReader">Instancia do DataReader.</param>
-        /// <param name="FilePath">Caminho do DataReader.</param>
-        /// <param name="rows">Parâmetro de tamanho.</param>
+        /// <param name="FilePath">Caminho do arquivo de texto.</param>
+        /// <param name="rows">Quantidade de linhas gravadas.</param>
         /// <param name="includeHeaderAsFirstRow">Inclui o cabeçalho na primeira linha.</param>
         /// <param name="separator">Caractere de separação dos arquivos.</param>
-        /// <param name="ci">Cultura utilizada na hora do log.</param>
+        /// <param name="ci">Cultura utilizada na conversão dos valores.</param>
         public static void ToTextFile(this DbDataReader dataReader, string FilePath, out long rows, bool includeHeaderAsFirstRow = false, string separator = ";", CultureInfo ci = null)
         {
             rows = 0;
