@@ -34,9 +34,12 @@ namespace ClientSendDataAgent
             if (stream != null)
             {
                 stream.Seek(0, SeekOrigin.Begin);
-                foreach (byte theByte in MD5.Create().ComputeHash(stream))
+                using (MD5 md5 = MD5.Create())
                 {
-                    builder.Append(theByte.ToString("x2"));
+                    foreach (byte theByte in md5.ComputeHash(stream))
+                    {
+                        builder.Append(theByte.ToString("x2"));
+                    }
                 }
                 stream.Seek(0, SeekOrigin.Begin);
             }

@@ -64,6 +64,7 @@ namespace ClientSendDataAgent
         /// <summary>
         /// Define onde o log será gravado.
         /// </summary>
+        [ThreadStatic]
         private static LogBase logger = null;
 
         /// <summary>
@@ -181,25 +182,27 @@ namespace ClientSendDataAgent
                         EventLog.CreateEventSource(LogHelper.AppName, LogHelper.LogName);
                     }
 
-                    EventLog appLog = new EventLog(LogHelper.LogName);
-                    appLog.Source = LogHelper.AppName;
-
-                    switch (type)
+                    using (EventLog appLog = new EventLog(LogHelper.LogName))
                     {
-                        case LogType.Erro:
-                            entryType = EventLogEntryType.Error;
-                            break;
-                        case LogType.Info:
-                            entryType = EventLogEntryType.Information;
-                            break;
-                        case LogType.Alerta:
-                            entryType = EventLogEntryType.Warning;
-                            break;
-                        default:
-                            break;
-                    }
+                        appLog.Source = LogHelper.AppName;
 
-                    appLog.WriteEntry(message, entryType);
+                        switch (type)
+                        {
+                            case LogType.Erro:
+                                entryType = EventLogEntryType.Error;
+                                break;
+                            case LogType.Info:
+                                entryType = EventLogEntryType.Information;
+                                break;
+                            case LogType.Alerta:
+                                entryType = EventLogEntryType.Warning;
+                                break;
+                            default:
+                                break;
+                        }
+
+                        appLog.WriteEntry(message, entryType);
+                    }
                 }
             }
         }

@@ -34,75 +34,79 @@ namespace ClientSendDataAgent
 
             StreamWriter writer = new StreamWriter(FilePath);
             StringBuilder oLine = null;
-
-            if (includeHeaderAsFirstRow)
+            try
             {
-                oLine = new StringBuilder();
-
-                for (int iFld = 0; iFld < dataReader.FieldCount; iFld++)
+                if (includeHeaderAsFirstRow)
                 {
-                    if (dataReader.GetName(iFld) != null)
+                    oLine = new StringBuilder();
+
+                    for (int iFld = 0; iFld < dataReader.FieldCount; iFld++)
                     {
-                        oLine.Append(dataReader.GetName(iFld));
-                    }
-
-                    if (iFld < dataReader.FieldCount - 1)
-                    {
-                        oLine.Append(separator);
-                    }
-                }
-
-                writer.WriteLine(oLine);
-            }
-
-            while (dataReader.Read())
-            {
-                oLine = new StringBuilder();
-
-                for (int iFld = 0; iFld < dataReader.FieldCount - 1; iFld++)
-                {
-                    if (dataReader.IsDBNull(iFld) == false)
-                    {
-                        string val = Convert.ToString(dataReader.GetValue(iFld), ci);
-
-                        if (dataReader.GetFieldType(iFld) == typeof(String))
+                        if (dataReader.GetName(iFld) != null)
                         {
-                            if (val.IndexOf("\"") >= 0)
-                            {
-                                val = val.Replace("\"", "\"\"");
-                            }
-
-                            if (val.IndexOf(separator) >= 0)
-                            {
-                                val = '"' + val + '"';
-                            }
+                            oLine.Append(dataReader.GetName(iFld));
                         }
 
-                        oLine.Append(val);
+                        if (iFld < dataReader.FieldCount - 1)
+                        {
+                            oLine.Append(separator);
+                        }
                     }
 
-                    if (iFld < dataReader.FieldCount - 1)
-                    {
-                        oLine.Append(separator);
-                    }
+                    writer.WriteLine(oLine);
                 }
 
-                // Último campo: o separador é substituído por espaço
-                if (dataReader.IsDBNull(dataReader.FieldCount - 1) == false)
+                while (dataReader.Read())
                 {
-                    string readerString = Convert.ToString(dataReader.GetValue(dataReader.FieldCount - 1), ci);
-                    readerString = readerString.Replace(separator, " ");
-                    oLine.Append(readerString);
+                    oLine = new StringBuilder();
+
+                    for (int iFld = 0; iFld < dataReader.FieldCount - 1; iFld++)
+                    {
+                        if (dataReader.IsDBNull(iFld) == false)
+                        {
+                            string val = Convert.ToString(dataReader.GetValue(iFld), ci);
+
+                            if (dataReader.GetFieldType(iFld) == typeof(String))
+                            {
+                                if (val.IndexOf("\"") >= 0)
+                                {
+                                    val = val.Replace("\"", "\"\"");
+                                }
+
+                                if (val.IndexOf(separator) >= 0)
+                                {
+                                    val = '"' + val + '"';
+                                }
+                            }
+
+                            oLine.Append(val);
+                        }
+
+                        if (iFld < dataReader.FieldCount - 1)
+                        {
+                            oLine.Append(separator);
+                        }
+                    }
+
+                    // Último campo: o separador é substituído por espaço
+                    if (dataReader.IsDBNull(dataReader.FieldCount - 1) == false)
+                    {
+                        string readerString = Convert.ToString(dataReader.GetValue(dataReader.FieldCount - 1), ci);
+                        readerString = readerString.Replace(separator, " ");
+                        oLine.Append(readerString);
+                    }
+
+                    writer.WriteLine(oLine);
+                    rows++;
                 }
-
-                writer.WriteLine(oLine);
-                rows++;
             }
-
-            dataReader.Close();
-            oLine = null;
-            writer.Flush();
-            writer.Close();
+            finally
+            {
+                dataReader.Close();
+                oLine = null;
+                writer.Flush();
+                writer.Close();
+            }
         }
     }
 }

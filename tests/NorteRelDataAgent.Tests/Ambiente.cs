@@ -17,6 +17,7 @@ namespace ClientSendDataAgent.Tests
     public class Ambiente : IDisposable
     {
         public const string Banco = "agent_test";
+        public const string ZeroDate = "SELECT n, CAST(IF(n = 2, '0000-00-00', '2020-01-31') AS DATE) FROM (SELECT 1 AS n UNION ALL SELECT 2) t ORDER BY n";
         public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), "agente-" + Guid.NewGuid().ToString("N"));
         public string Saida { get { return Path.Combine(Pasta, "saida"); } }
@@ -29,6 +30,7 @@ namespace ClientSendDataAgent.Tests
             Directory.CreateDirectory(Path.Combine(Pasta, "scripts"));
             File.WriteAllText(Path.Combine(Pasta, "scripts", "1.sql"), "SELECT id, nome, cidade, obs FROM clientes ORDER BY id");
             File.WriteAllText(Path.Combine(Pasta, "scripts", "2.sql"), "SELECT * FROM tabela_inexistente");
+            File.WriteAllText(Path.Combine(Pasta, "scripts", "3.sql"), ZeroDate);
             using (MySqlConnection conn = new MySqlConnection("Server=127.0.0.1;Port=3306;Database=" + Banco + ";User ID=agent;Password=agent"))
             {
                 conn.Open();

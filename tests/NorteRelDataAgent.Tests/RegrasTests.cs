@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using MySql.Data.MySqlClient;
+using MySql.Data.Types;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
@@ -27,6 +28,23 @@ namespace ClientSendDataAgent.Tests
 
             Assert.Equal(2, linhas);
             Assert.Equal(new[] { "nome;valor;obs", "\"diz \"\"oi\"\"; tchau\";1.5;x y \"z\"", ";;" }, File.ReadAllLines(arquivo));
+            File.Delete(arquivo);
+        }
+
+        [Fact]
+        public void ToTextFileQueFalhaNumaLinhaGravaAsAnterioresEFechaOLeitor()
+        {
+            string arquivo = Path.GetTempFileName();
+            using (MySqlConnection conn = new MySqlConnection("Server=127.0.0.1;Port=3306;Database=" + Ambiente.Banco + ";User ID=agent;Password=agent"))
+            {
+                conn.Open();
+                MySqlDataReader rd = new MySqlCommand(Ambiente.ZeroDate, conn).ExecuteReader();
+                long linhas;
+
+                Assert.Throws<MySqlConversionException>(() => rd.ToTextFile(arquivo, out linhas));
+                Assert.True(rd.IsClosed);
+            }
+            Assert.Equal(new[] { "1;1/31/2020 12:00:00 AM" }, File.ReadAllLines(arquivo));
             File.Delete(arquivo);
         }
 
