@@ -56,6 +56,7 @@ namespace ClientSendDataAgent
 
         static int Main(string[] args)
         {
+            int.TryParse(new Arguments(args)["ScriptId"], out _IdScriptTsql);
             LogHelper.AppName = "Application";
             LogHelper.LogName = "Application";
             var isAdmin = ElevatedPermissionsHelper.IsAdmin;
@@ -179,202 +180,211 @@ namespace ClientSendDataAgent
 
             #endregion
 
-            #region Validação do Usuário no Portal
-            resposta _respLogin;
             try
             {
-                _respLogin = _portalWs.login(_dto_User);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao tentar Efetuar Login no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                return 0;
-            }
-
-            if (_respLogin.erro)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Efetuar requisição do Token - Resposta Servidor:" + _respLogin.mensagem, LogHelper.LogType.Erro);
-                return 0;
-            }
-            _token = _respLogin.dado;
-            #endregion
-
-            #region Consultar Script a ser carregado
-            resposta _respGetScript;
-            try
-            {
-                _respGetScript = _portalWs.getScript(_IdScriptTsql, _token);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Consultar Script no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                return 0;
-            }
-
-            if (_respGetScript.erro)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Efetuar requisição do Script - Retorno Servidor:" + _respGetScript.mensagem, LogHelper.LogType.Erro);
-                return 0;
-            }
-
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Id Script Configurado:" + _IdScriptTsql.ToString(), LogHelper.LogType.Info);
-            string _texto_script = _respGetScript.dado;
-            #endregion
-
-            #region Inicializar Objetos para Extração de Dados
-
-            DbProvider.DbConnectionStringData _connDados = new DbProvider.DbConnectionStringData()
-            {
-                HostName = _dbserver,
-                InitialCatalog = _database,
-                Password = _dbPassword,
-                ServicePort = _DbServerPort,
-                User = _dbUser,
-            };
-
-            using (DbConnection conn = _dbprovider.CreateConnection(_connDados))
-            {
-                using (DbCommand command = _dbprovider.CreateCommand(_texto_script))
+                #region Validação do Usuário no Portal
+                resposta _respLogin;
+                try
                 {
-                    command.Connection = conn;
-                    command.CommandTimeout = 0; //Tempo de Timeout indefinido
+                    _respLogin = _portalWs.login(_dto_User);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao tentar Efetuar Login no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                    return 0;
+                }
 
-                    try
-                    {
-                        conn.Open();
-                        LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Conexão com Servidor de banco de dados efetuada com Sucesso.", LogHelper.LogType.Info);
-                    }
-                    catch (Exception ex)
-                    {
-                        LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao abrir conexão com Servidor de banco de dados" + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                        return 0;
-                    }
+                if (_respLogin.erro)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Efetuar requisição do Token - Resposta Servidor:" + _respLogin.mensagem, LogHelper.LogType.Erro);
+                    return 0;
+                }
+                _token = _respLogin.dado;
+                #endregion
 
-                    try
+                #region Consultar Script a ser carregado
+                resposta _respGetScript;
+                try
+                {
+                    _respGetScript = _portalWs.getScript(_IdScriptTsql, _token);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Consultar Script no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                    return 0;
+                }
+
+                if (_respGetScript.erro)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Efetuar requisição do Script - Retorno Servidor:" + _respGetScript.mensagem, LogHelper.LogType.Erro);
+                    return 0;
+                }
+
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Id Script Configurado:" + _IdScriptTsql.ToString(), LogHelper.LogType.Info);
+                string _texto_script = _respGetScript.dado;
+                #endregion
+
+                #region Inicializar Objetos para Extração de Dados
+
+                DbProvider.DbConnectionStringData _connDados = new DbProvider.DbConnectionStringData()
+                {
+                    HostName = _dbserver,
+                    InitialCatalog = _database,
+                    Password = _dbPassword,
+                    ServicePort = _DbServerPort,
+                    User = _dbUser,
+                };
+
+                using (DbConnection conn = _dbprovider.CreateConnection(_connDados))
+                {
+                    using (DbCommand command = _dbprovider.CreateCommand(_texto_script))
                     {
-                        LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio de Execução do Script.", LogHelper.LogType.Info);
-                        using (DbDataReader _rd = command.ExecuteReader())
+                        command.Connection = conn;
+                        command.CommandTimeout = 0; //Tempo de Timeout indefinido
+
+                        try
                         {
-                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Script executado com Sucesso.", LogHelper.LogType.Info);
-
-                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio processo de Geração arquivo de Dados com retorno da Query.", LogHelper.LogType.Info);
-                            _rd.ToTextFile(_TempFile, out _rowsAffected, false, "||", null);
-                            _rd.Close();
-
-                            FileInfo fi = new FileInfo(_TempFile);
-                            decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
-                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB com " + _rowsAffected.ToString() + " linha(s)).", LogHelper.LogType.Info);
+                            conn.Open();
+                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Conexão com Servidor de banco de dados efetuada com Sucesso.", LogHelper.LogType.Info);
                         }
-                    }
-                    catch (DbException ex)
-                    {
-                        LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Executar o Script no servidor de Dados." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                        return 0;
-                    }
-                    catch (Exception ex)
-                    {
-                        LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Extrair dados do Servidor de Banco de Dados" + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                        return 0;
-                    }
-                }
-            }
-            #endregion
-
-            #region Compactar Arquivo
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio processo de Compactação do Arquivo de Dados.", LogHelper.LogType.Info);
-            try
-            {
-                using (ZipArchive _ZipArchiveFileHandle = ZipFile.Open(_ZipArchiveFile, ZipArchiveMode.Create))
-                {
-                    _ZipArchiveFileHandle.CreateEntryFromFile(_TempFile, _token + ".txt");
-                }
-                FileInfo fi = new FileInfo(_ZipArchiveFile);
-                decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Compactado gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB).", LogHelper.LogType.Info);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Compactar dados a serem enviados ao Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                return 0;
-            }
-            finally
-            {
-                File.Delete(_TempFile);
-            }
-            #endregion
-
-            #region Transferir Arquivo
-            Int32 cMaxTamanhoBytesBuffer = (int)Math.Floor(_Buffer_Size * 1000000);
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio Transmissão Binaria ao Portal." + Environment.NewLine + "Buffer Size(MB):" + _Buffer_Size.ToString("0.00"), LogHelper.LogType.Info);
-            int nNumeroEnvio = 1;
-
-            try
-            {
-                using (FileStream _ZipArchiveFileHandle = new System.IO.FileStream(_ZipArchiveFile, FileMode.Open, FileAccess.Read))
-                {
-                    long cByteCountAEnviar = _ZipArchiveFileHandle.Length;
-                    byte[] _Buffer = new byte[Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)];
-                    int _ByteCount;
-                    while (cByteCountAEnviar > 0 && (_ByteCount = _ZipArchiveFileHandle.Read(_Buffer, 0, Convert.ToInt32(Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)))) > 0)
-                    {
-                        resposta respSendFile = _portalWs.sendFile(_Buffer, _token);
-                        if (respSendFile.erro)
+                        catch (Exception ex)
                         {
-                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Enviar Arquivo ao Portal - Resposta Servidor:" + respSendFile.mensagem, LogHelper.LogType.Erro);
-                            _ZipArchiveFileHandle.Close();
-                            if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
+                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao abrir conexão com Servidor de banco de dados" + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
                             return 0;
                         }
-                        nNumeroEnvio = nNumeroEnvio + 1;
-                        cByteCountAEnviar = cByteCountAEnviar - _ByteCount;
-                        _Buffer = new byte[Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)];
+
+                        try
+                        {
+                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio de Execução do Script.", LogHelper.LogType.Info);
+                            using (DbDataReader _rd = command.ExecuteReader())
+                            {
+                                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Script executado com Sucesso.", LogHelper.LogType.Info);
+
+                                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio processo de Geração arquivo de Dados com retorno da Query.", LogHelper.LogType.Info);
+                                _rd.ToTextFile(_TempFile, out _rowsAffected, false, "||", null);
+                                _rd.Close();
+
+                                FileInfo fi = new FileInfo(_TempFile);
+                                decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
+                                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB com " + _rowsAffected.ToString() + " linha(s)).", LogHelper.LogType.Info);
+                            }
+                        }
+                        catch (DbException ex)
+                        {
+                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Executar o Script no servidor de Dados." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                            File.Delete(_TempFile);
+                            return 0;
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Extrair dados do Servidor de Banco de Dados" + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                            File.Delete(_TempFile);
+                            return 0;
+                        }
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro Inesperado ao Enviar buffer do Arquivo ao Portal.(Envio nº " + nNumeroEnvio.ToString() + ")." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
-                return 0;
-            }
+                #endregion
 
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Fim Transmissão Binaria ao Portal.", LogHelper.LogType.Info);
-            #endregion
+                #region Compactar Arquivo
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio processo de Compactação do Arquivo de Dados.", LogHelper.LogType.Info);
+                try
+                {
+                    using (ZipArchive _ZipArchiveFileHandle = ZipFile.Open(_ZipArchiveFile, ZipArchiveMode.Create))
+                    {
+                        _ZipArchiveFileHandle.CreateEntryFromFile(_TempFile, _token + ".txt");
+                    }
+                    FileInfo fi = new FileInfo(_ZipArchiveFile);
+                    decimal cTamArqMb = (decimal)fi.Length / 1000 / 1000;
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Arquivo de Dados Compactado gerado com Sucesso (" + cTamArqMb.ToString("0.00") + "MB).", LogHelper.LogType.Info);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Compactar dados a serem enviados ao Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                    return 0;
+                }
+                finally
+                {
+                    File.Delete(_TempFile);
+                }
+                #endregion
 
-            #region Fechar Token de Transmissão
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio Fechamento do Token de Transmissão no Portal.", LogHelper.LogType.Info);
-            _filehashmd5 = Files.HashFile(_ZipArchiveFile);
-            resposta respCloseFile;
-            try
-            {
-                respCloseFile = _portalWs.closeFile(_token, _TabelaDestino, _filehashmd5, _IdScriptTsql);
-            }
-            catch (Exception ex)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro inesperado ao executar fechamento de Token de Transmissão no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
-                return 0;
+                #region Transferir Arquivo
+                Int32 cMaxTamanhoBytesBuffer = (int)Math.Floor(_Buffer_Size * 1000000);
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio Transmissão Binaria ao Portal." + Environment.NewLine + "Buffer Size(MB):" + _Buffer_Size.ToString("0.00"), LogHelper.LogType.Info);
+                int nNumeroEnvio = 1;
+
+                try
+                {
+                    using (FileStream _ZipArchiveFileHandle = new System.IO.FileStream(_ZipArchiveFile, FileMode.Open, FileAccess.Read))
+                    {
+                        long cByteCountAEnviar = _ZipArchiveFileHandle.Length;
+                        byte[] _Buffer = new byte[Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)];
+                        int _ByteCount;
+                        while (cByteCountAEnviar > 0 && (_ByteCount = _ZipArchiveFileHandle.Read(_Buffer, 0, Convert.ToInt32(Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)))) > 0)
+                        {
+                            resposta respSendFile = _portalWs.sendFile(_Buffer, _token);
+                            if (respSendFile.erro)
+                            {
+                                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Enviar Arquivo ao Portal - Resposta Servidor:" + respSendFile.mensagem, LogHelper.LogType.Erro);
+                                _ZipArchiveFileHandle.Close();
+                                if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
+                                return 0;
+                            }
+                            nNumeroEnvio = nNumeroEnvio + 1;
+                            cByteCountAEnviar = cByteCountAEnviar - _ByteCount;
+                            _Buffer = new byte[Math.Min(cByteCountAEnviar, cMaxTamanhoBytesBuffer)];
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro Inesperado ao Enviar buffer do Arquivo ao Portal.(Envio nº " + nNumeroEnvio.ToString() + ")." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                    if (!_KeepGeneratedZipFile) { File.Delete(_ZipArchiveFile); }
+                    return 0;
+                }
+
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Fim Transmissão Binaria ao Portal.", LogHelper.LogType.Info);
+                #endregion
+
+                #region Fechar Token de Transmissão
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Inicio Fechamento do Token de Transmissão no Portal.", LogHelper.LogType.Info);
+                _filehashmd5 = Files.HashFile(_ZipArchiveFile);
+                resposta respCloseFile;
+                try
+                {
+                    respCloseFile = _portalWs.closeFile(_token, _TabelaDestino, _filehashmd5, _IdScriptTsql);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro inesperado ao executar fechamento de Token de Transmissão no Portal." + Environment.NewLine + ex.Message, LogHelper.LogType.Erro);
+                    return 0;
+                }
+                finally
+                {
+                    if (!_KeepGeneratedZipFile)
+                    {
+                        File.Delete(_ZipArchiveFile);
+                    }
+                    else
+                    {
+                        LogHelper.Log(LogHelper.LogTarget.EventLog, String.Format("{0}{1}O Arquivo compactado com os dados Enviados ao Servidor permanece armazenado neste computador no seguinte diretório:{2}{3}", LogStamp, nl, nl, _ZipArchiveFile), LogHelper.LogType.Alerta);
+                    }
+                }
+                if (respCloseFile.erro)
+                {
+                    LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Fechar o Arquivo - " + respCloseFile.mensagem, LogHelper.LogType.Erro);
+                    return 0;
+                }
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Fim Fechamento do Token de Transmissão no Portal.", LogHelper.LogType.Info);
+                #endregion
+                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Integração Finalizada com Sucesso.", LogHelper.LogType.Info);
+
+                return 1;
             }
             finally
             {
-                if (!_KeepGeneratedZipFile)
-                {
-                    File.Delete(_ZipArchiveFile);
-                }
-                else
-                {
-                    LogHelper.Log(LogHelper.LogTarget.EventLog, String.Format("{0}{1}O Arquivo compactado com os dados Enviados ao Servidor permanece armazenado neste computador no seguinte diretório:{2}{3}", LogStamp, nl, nl, _ZipArchiveFile), LogHelper.LogType.Alerta);
-                }
+                if (_portalWs.State == CommunicationState.Faulted) { _portalWs.Abort(); } else { _portalWs.Close(); }
             }
-            if (respCloseFile.erro)
-            {
-                LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Erro ao Fechar o Arquivo - " + respCloseFile.mensagem, LogHelper.LogType.Erro);
-                return 0;
-            }
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Fim Fechamento do Token de Transmissão no Portal.", LogHelper.LogType.Info);
-            #endregion
-            LogHelper.Log(LogHelper.LogTarget.EventLog, LogStamp + nl + "Integração Finalizada com Sucesso.", LogHelper.LogType.Info);
-
-            return 1;
         }
 
         static String ParametrosValidos(out Boolean Validos)

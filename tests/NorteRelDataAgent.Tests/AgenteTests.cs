@@ -35,6 +35,7 @@ namespace ClientSendDataAgent.Tests
             Assert.EndsWith("Execução Finalizada.", r.Log.Last());
             Assert.Equal(new[] { "1||\"Ana||Maria\"||Sao \"\"Paulo\"\"||a b", "2||||Rio||" }, File.ReadAllLines(Path.Combine(_amb.Saida, "CLIENTES.txt")));
             Assert.False(File.Exists(ZipDaExecucao(r.Log[0])));
+            Assert.All(r.Log, e => Assert.Contains("Id do Script:1" + Environment.NewLine, e));
         }
 
         [Fact]
@@ -72,6 +73,7 @@ namespace ClientSendDataAgent.Tests
         [InlineData("-TypeSGDB SQLServer -DbServerPort {porta}", "Erro ao abrir conexão com Servidor de banco de dados")]
         [InlineData("-TypeSGDB Oracle", "Erro ao abrir conexão com Servidor de banco de dados")]
         [InlineData("-ScriptId 2", "Erro ao Executar o Script no servidor de Dados.")]
+        [InlineData("-ScriptId 3", "Erro ao Extrair dados do Servidor de Banco de Dados")]
         public void RecusasDoPortalEFalhasDoBancoEncerramAIntegracao(string antes, string mensagem)
         {
             var r = _amb.Integrar(antes.Replace("{porta}", Ambiente.PortaLivre().ToString()));
@@ -79,6 +81,7 @@ namespace ClientSendDataAgent.Tests
             Assert.Equal(0, r.Codigo);
             Assert.Contains("Dados do Log" + Environment.NewLine + "--------------------" + Environment.NewLine + mensagem, r.Log[r.Log.Count - 2]);
             Assert.EndsWith("Execução Finalizada.", r.Log.Last());
+            Assert.False(File.Exists(Path.ChangeExtension(ZipDaExecucao(r.Log[0]), ".txt")));
         }
 
         [Theory]
